@@ -10,7 +10,7 @@ namespace VirtualDisc
     /// </summary>
     public class MyRenderer : ToolStripProfessionalRenderer
     {
-        public MyRenderer() : base()
+        public MyRenderer() : base(new MyColors())
         {
         }
         protected override void OnRenderMenuItemBackground(ToolStripItemRenderEventArgs e)
