@@ -10,6 +10,9 @@ namespace VirtualDisc
     /// </summary>
     public class MyRenderer : ToolStripProfessionalRenderer
     {
+        private Font highlightFont = new Font("Calibri", 25, FontStyle.Bold, GraphicsUnit.Pixel);
+        private Font normalFont = new Font("Calibri", 18, FontStyle.Bold, GraphicsUnit.Pixel);
+
         public MyRenderer() : base(new MyColors())
         {
         }
@@ -59,7 +62,7 @@ namespace VirtualDisc
                     // Only items with text grow to 25 px and show a hand cursor while highlighted.
                     if (e.Item.Text.Trim() != System.String.Empty)
                     {
-                        e.Item.Font = new Font("Calibri", 25, FontStyle.Bold, GraphicsUnit.Pixel);
+                        e.Item.Font = highlightFont;
                         e.Item.Owner.Cursor = Cursors.Hand;
                     }
 
@@ -69,7 +72,7 @@ namespace VirtualDisc
             else if (!((e.Item.Text == System.String.Empty) && (e.Item.Image != null)))
             {
                 // Unhighlighted items with text, or without an image, return to 18 px bold.
-                e.Item.Font = new Font("Calibri", 18, FontStyle.Bold, GraphicsUnit.Pixel);
+                e.Item.Font = normalFont;
             }
         }
     }
